@@ -18,4 +18,17 @@ public abstract class SceneTest {
     protected static T Add<T> (string name) where T : Component, new() {
         return new GameObject(name).AddComponent<T>();
     }
+
+    // A GUI button covering the square of side 50 at x, y, with its idle and pressed textures.
+    protected static GUITexture Button (string name, float x, out Texture2D[] textures) {
+        textures = new[] { new Texture2D(), new Texture2D() };
+        var button = Add<GUITexture>(name);
+        button.pixelInset = new Rect(x, 0, 50, 50);
+        return button;
+    }
+
+    // One touch in this frame.
+    protected static void Touch (TouchPhase phase, float x) {
+        Input.touches = new[] { new Touch { phase = phase, position = new Vector2(x + 10, 10) } };
+    }
 }
