@@ -47,11 +47,14 @@ public class GameOverMenu : UnityEngine.MonoBehaviour {
 
         switch(BtnType) {
             case gameOverBtn.replay:{
+                Time.timeScale = 1;
+                Application.LoadLevel(Application.loadedLevel);
                 break;        
             }
             case gameOverBtn.mainMenu:{
                 // Restores normal game speed that pausing may have left at zero.
                 Time.timeScale = 1;
+                Application.LoadLevel(0);
                 break;        
             }
         }

@@ -28,6 +28,7 @@ public class MainMenuBtns : UnityEngine.MonoBehaviour {
     
     public virtual void playGame (){
         Loading.active = true;
+        Application.LoadLevel(1);
     }
 
     // Update is called once per frame

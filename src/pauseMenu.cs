@@ -56,11 +56,14 @@ public class pauseMenu : UnityEngine.MonoBehaviour {
                 break;        
             }
             case pouseBtn.replay:{
+                Time.timeScale = 1;
+                Application.LoadLevel(Application.loadedLevel);
                 break;        
             }
             case pouseBtn.mainMenu:{
                 // Restores normal game speed that pausing may have left at zero.
                 Time.timeScale = 1;
+                Application.LoadLevel(0);
                 break;        
             }
         }

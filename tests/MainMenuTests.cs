@@ -27,6 +27,17 @@ public class MainMenuTests : SceneTest {
     }
 
     [Fact]
+    public void PlayShowsLoadingAndLoadsTheRace () {
+        var play = Add<MainMenuBtns>("Play");
+        play.Loading = new GameObject("Loading");
+        play.Loading.active = false;
+        play.playGame();
+        Assert.True(play.Loading.active);
+        Assert.Equal(1, Application.loadedLevel);
+        Assert.Null(GameObject.Find("Play"));
+    }
+
+    [Fact]
     public void MusicPlaysByDefaultAndTogglesWithItsIcon () {
         var music = Music();
         var source = music.GetComponent<AudioSource>();

@@ -9,6 +9,7 @@ public class RaceTests : SceneTest {
     readonly GameObject menu;
 
     public RaceTests () {
+        Application.LoadLevel(1);
         Add<GameMain>("MAIN");
         pause = Add<AudioSource>("PauseButton").gameObject.AddComponent<PauseButton>();
         pause.pausebutton = Button("PauseImage", 0, out pause.pausebutton_tex);
@@ -72,5 +73,42 @@ public class RaceTests : SceneTest {
         Assert.False(menu.active);
         Assert.True(pause.gameObject.active);
         Assert.Equal(1, Time.timeScale);
+    }
+
+    // The button clicked, normal speed is back, and the level was loaded afresh.
+    static void AssertLoaded (AudioSource source, AudioClip click, int level) {
+        Assert.Equal(new[] { click }, source.oneShots);
+        Assert.Equal(1, Time.timeScale);
+        Assert.Equal(level, Application.loadedLevel);
+        Assert.Null(GameObject.Find("MAIN"));
+    }
+
+    [Theory]
+    [InlineData(pouseBtn.replay, 1)]
+    [InlineData(pouseBtn.mainMenu, 0)]
+    public void PauseMenuLoadsTheLevelAtNormalSpeed (pouseBtn type, int level) {
+        var button = MenuButton(type, 100);
+        Touch(TouchPhase.Began, 0);
+        pause.Update();
+
+        Touch(TouchPhase.Began, 100);
+        button.Update();
+        AssertLoaded(menu.GetComponent<AudioSource>(), button.click, level);
+    }
+
+    [Theory]
+    [InlineData(gameOverBtn.replay, 1)]
+    [InlineData(gameOverBtn.mainMenu, 0)]
+    public void GameOverMenuLoadsTheLevelAtNormalSpeed (gameOverBtn type, int level) {
+        var button = Add<AudioSource>("GameOver").gameObject.AddComponent<GameOverMenu>();
+        button.BtnType = type;
+        button.replay = Button("GameOverButton", 100, out button.replay_tex);
+        button.click = new AudioClip();
+        Time.timeScale = 0;
+
+        Touch(TouchPhase.Began, 100);
+        button.Update();
+        Assert.Same(button.replay_tex[1], button.replay.texture);
+        AssertLoaded(button.GetComponent<AudioSource>(), button.click, level);
     }
 }

@@ -5,10 +5,12 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// Each test starts as the engine starts the game: nothing saved, time at zero, no touches.
+/// Each test starts as the engine starts the game: in the main menu's level 0, nothing saved,
+/// time at zero, no touches.
 /// </summary>
 public abstract class SceneTest {
     protected SceneTest () {
+        Application.LoadLevel(0);
         PlayerPrefs.DeleteAll();
         Time.time = Time.realtimeSinceStartup = 0;
         Time.timeScale = 1;

@@ -27,6 +27,17 @@ namespace UnityEngine {
         public static int touchCount { get { return touches.Length; } }
     }
 
+    public static class Application {
+        public static int loadedLevel;
+
+        // Unloads the scene's objects; building the next scene is the host's part.
+        public static void LoadLevel (int index) {
+            loadedLevel = index;
+            foreach (GameObject o in GameObject.scene) o.destroyed = true;
+            GameObject.scene.Clear();
+        }
+    }
+
     public static class PlayerPrefs {
         static readonly Dictionary<string, int> ints = new Dictionary<string, int>();
 
