@@ -106,6 +106,8 @@ void Frame (string step, float x = -1, TouchPhase phase = TouchPhase.Began) {
     if (step != null) Show(step);
 }
 
+Console.WriteLine($"image-effect enums: Background {(int)BokehDestination.Background}, VeryHigh {(int)DofBlurriness.VeryHigh},"
+    + $" Low {(int)DofResolution.Low}, DLAA {(int)AAMode.DLAA}");
 Scene();
 Show("main menu");
 music.musicOnoff();
