@@ -21,7 +21,7 @@ public abstract class SceneTest {
         return new GameObject(name).AddComponent<T>();
     }
 
-    // A GUI button covering the square of side 50 at x, y, with its idle and pressed textures.
+    // A GUI button covering the square of side 50 at x, with its idle and pressed textures.
     protected static GUITexture Button (string name, float x, out Texture2D[] textures) {
         textures = new[] { new Texture2D(), new Texture2D() };
         var button = Add<GUITexture>(name);
