@@ -37,43 +37,30 @@ public class MainMenuTests : SceneTest {
         Assert.Null(GameObject.Find("Play"));
     }
 
-    [Fact]
-    public void MusicPlaysByDefaultAndTogglesWithItsIcon () {
+    // Unsaved, music is on; saved off, Awake stops it. Either way the buttons flip from there.
+    [Theory]
+    [InlineData(true)]
+    [InlineData(false)]
+    public void MusicFollowsTheSavedFlagAndToggles (bool on) {
         var music = Music();
         var source = music.GetComponent<AudioSource>();
+        if (!on) {
+            PlayerPrefs.SetInt("Music", 0);
+            source.Play();
+        }
         music.Awake();
-        Assert.True(source.isPlaying);
-        Assert.True(music.SoundOnImage.active);
+        Assert.Equal(on, source.isPlaying);
+        Assert.Equal(on, music.SoundOnImage.active);
 
         music.musicOnoff();
-        Assert.Equal(0, PlayerPrefs.GetInt("Music", 1));
-        Assert.False(source.isPlaying);
-        Assert.False(music.SoundOnImage.active);
+        Assert.Equal(on ? 0 : 1, PlayerPrefs.GetInt("Music", 1));
+        Assert.Equal(!on, source.isPlaying);
+        Assert.Equal(!on, music.SoundOnImage.active);
 
         music.OnActionUp();
-        Assert.Equal(1, PlayerPrefs.GetInt("Music", 1));
-        Assert.True(source.isPlaying);
-        Assert.False(music.SoundOnImage.active);
-    }
-
-    [Fact]
-    public void SavedMusicOffIsReadOnAwake () {
-        PlayerPrefs.SetInt("Music", 0);
-        var music = Music();
-        var source = music.GetComponent<AudioSource>();
-        source.Play();
-        music.Awake();
-        Assert.False(source.isPlaying);
-        Assert.False(music.SoundOnImage.active);
-
-        music.musicOnoff();
-        Assert.Equal(1, PlayerPrefs.GetInt("Music", 1));
-        Assert.True(source.isPlaying);
-        Assert.True(music.SoundOnImage.active);
-
-        music.OnActionUp();
-        Assert.Equal(0, PlayerPrefs.GetInt("Music", 1));
-        Assert.False(source.isPlaying);
+        Assert.Equal(on ? 1 : 0, PlayerPrefs.GetInt("Music", 1));
+        Assert.Equal(on, source.isPlaying);
+        Assert.Equal(!on, music.SoundOnImage.active);
     }
 
     [Fact]
