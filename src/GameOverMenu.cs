@@ -17,7 +17,7 @@ public class GameOverMenu : UnityEngine.MonoBehaviour {
     public GameObject c;
     public GameObject Pousebutton;
 
-    // Use this for initializationawake
+    // Use this for initialization
     public virtual void Start (){
     
     }

@@ -21,7 +21,7 @@ public class MainMenuBtns : UnityEngine.MonoBehaviour {
     /// </summary>
     public GameObject Loading;
 
-    // Use this for initializationawake
+    // Use this for initialization
     public virtual void Start (){
     
     }

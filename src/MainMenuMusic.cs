@@ -5,7 +5,7 @@ public class MainMenuMusic : UnityEngine.MonoBehaviour {
     public AudioClip click;
     public GameObject SoundOnImage;
 
-    // Use this for initializationawake
+    // Use this for initialization
     public virtual void Awake (){
         // Music defaults to on when the key has never been saved.
         if(PlayerPrefs.GetInt("Music",1) == 1) {

@@ -10,7 +10,7 @@ public class MainMenuSound : UnityEngine.MonoBehaviour {
     public GameObject carAudio4;
     public GameObject carAudio5;
     public GameObject carMusicSound; 
-    // Use this for initializationawake
+    // Use this for initialization
     public virtual void Awake (){   
         // When sound is on nothing is changed, so the scene's own active states are kept.
         if(PlayerPrefs.GetInt("Sound",1) == 1) {

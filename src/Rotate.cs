@@ -7,7 +7,7 @@ public class Rotate : UnityEngine.MonoBehaviour {
     /// </summary>
     public int angle;
 
-    // Use this for initializationawake
+    // Use this for initialization
     public virtual void Start (){
     angle = 0;
 

@@ -21,7 +21,7 @@ public class pauseMenu : UnityEngine.MonoBehaviour {
     public GameObject e;
     public GameObject Pousebutton;
 
-    // Use this for initializationawake
+    // Use this for initialization
     public virtual void Start (){
     
     }
