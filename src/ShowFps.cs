@@ -36,7 +36,7 @@ public class ShowFps : UnityEngine.MonoBehaviour {
             // Hidden and not saved, so the display never shows in the hierarchy or scene file;
             // OnDisable destroys it.
             go.hideFlags = HideFlags.HideAndDontSave;
-            go.transform.position = new Vector3(0,0,0);
+            go.transform.position = Vector3.zero;
             gui = go.guiText;
             gui.pixelOffset = new Vector2 (5, 55);
 
